@@ -8,7 +8,7 @@ public class Car : MonoBehaviour {
   int getNo;
 	// Use this for initialization
 	void Start () {
-    if (PlayerPrefs.GetInt("Car" + carNo) == 1){
+    if (PlayerPrefs.GetInt("Car" + carNo) != 1){
         play.SetActive(false);
         buy.SetActive(true);
     }else{
@@ -20,7 +20,7 @@ public class Car : MonoBehaviour {
 	// Update is called once per frame
 	void Update(){
     // Polled every frame so a flag written by PurchaseCar swaps the buttons at once.
-    if(PlayerPrefs.GetInt("Car" + carNo) == 1){
+    if(PlayerPrefs.GetInt("Car" + carNo) != 1){
       play.SetActive(false);
       buy.SetActive(true);
     }else{
