@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class InitializeVungle : MonoBehaviour {
+
+	public static bool rewardedAd;
+}
