@@ -33,7 +33,6 @@ public class vehicleSelection : MonoBehaviour {
 		PlayerPrefs.SetInt ("Car" + 0, 1);
 
 		Players [count].SetActive (true);
-		Players [count].SetActive (true);
 	}
 	
   public void LeftCLick(){
